@@ -16,8 +16,8 @@ namespace demo302
         public static CaiShenMsgHanler CaiShenApi;
 
 
-        private static string uri = "203.0.113.10";
-        private static int prot = 10250;
+        private static string uri => Environment.GetEnvironmentVariable("PLAN_SERVER_URI") ?? "203.0.113.10";
+        private static int prot => int.Parse(Environment.GetEnvironmentVariable("PLAN_SERVER_PORT") ?? "10250");
         public Login()
         {
             InitializeComponent();
@@ -533,7 +533,7 @@ namespace demo302
         private System.Windows.Forms.Button btLogin;
         private System.Windows.Forms.Label lbRegister;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private WindowsFormsControlLibrary控件库.Water_Mark_TextBox wtbUser;
+        internal WindowsFormsControlLibrary控件库.Water_Mark_TextBox wtbUser;
         private WindowsFormsControlLibrary控件库.Water_Mark_TextBox wtbCipher;
         private WindowsFormsControlLibrary控件库.CheckBox_new ncbSavePasswork;
         private Label label1;

@@ -11,7 +11,7 @@
 using demo302.Control_From;
 using demo302.Properties;
 using demo302.SettingView;
-using Login;
+using static demo302.Login;
 using PopupTool;
 using Socket.DataPackRecive;
 using System;
@@ -309,7 +309,7 @@ namespace demo302
         /// iexplore.exe, and finally copy it to the clipboard and tell the user. A link that fails
         /// IsWebLink throws at both launch steps and always ends in the clipboard fallback.
         /// </summary>
-        private static void StarLink(string link)
+        internal static void StarLink(string link)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace demo302.Tests
     {
         public Session(Action<JObject> change = null)
         {
-            var data = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testdata.json")));
+            var data = JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Session).Assembly.Location), "testdata.json")));
             change?.Invoke(data);
             var file = Path.GetTempFileName();
             File.WriteAllText(file, data.ToString());

@@ -9,12 +9,12 @@ namespace demo302
     {
         public static bool IsTrueUserNamer(string userName)
         {
-            Regex reg1 = new Regex(@"[0-9a-zA-z_]{4,18}$");
+            Regex reg1 = new Regex(@"^[0-9a-zA-Z_]{4,18}$");
             return reg1.IsMatch(userName);
         }
         public static bool IsTrueUserNamerKey(string userName)
         {
-            Regex reg1 = new Regex(@"^[0-9a-zA-z_]$");
+            Regex reg1 = new Regex(@"^[0-9a-zA-Z_]$");
             return reg1.IsMatch(userName);
         }
         public static bool IsTrueQQ(string QQ)

@@ -244,6 +244,11 @@ namespace demo302
 
         public static Login login;
 
+        private void linklab_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            MainForm302.StarLink(e.Link.LinkData.ToString());
+        }
+
         private void lbRetrievePassword_Click(object sender, EventArgs e)
         {
             var rtr = RetrievePassWord.GetInstance();
@@ -487,6 +492,7 @@ namespace demo302
             this.linklab.Text = "官网地址:";
             this.linklab.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.linklab.Visible = false;
+            this.linklab.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linklab_LinkClicked);
             // 
             // Login
             // 

@@ -27,6 +27,8 @@ namespace demo302
 
         private void Updata_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // A disabled form does not close under Mono.
+            Owner.Enabled = true;
             Owner.Close();
         }
 

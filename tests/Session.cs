@@ -41,7 +41,10 @@ namespace demo302.Tests
 
         public Login Login { get; }
 
-        /// <summary>Logs in through the login window and waits for the main window's plans to load.</summary>
+        /// <summary>
+        /// Logs in through the login window and waits for the main window to load: its planners,
+        /// its history, and its notice one second after it opens.
+        /// </summary>
         public MainForm302 LogIn(string user, string pwd = "pw")
         {
             Ui.Run(() =>
@@ -51,7 +54,8 @@ namespace demo302.Tests
                 ((Button)Login.Controls["btLogin"]).PerformClick();
             });
             var main = Ui.WaitFor(() => MainForm302.mainForm);
-            Ui.WaitUntil(() => main.Controls["PlannerPanel"].Controls.Count > 0 && ((ListView)main.Controls["lvHistory"]).Items.Count > 0);
+            Ui.WaitUntil(() => main.Controls["PlannerPanel"].Controls.Count > 0 && ((ListView)main.Controls["lvHistory"]).Items.Count > 0
+                               && (!main.Controls["elementHost"].Visible || main.Controls["lbGongGaoText"].Text != ""));
             return main;
         }
 

@@ -29,7 +29,17 @@ namespace demo302.Tests
                 control.CreateControl();
                 Application.ThreadException += (sender, e) => Errors.Add(e.Exception);
                 ready.Set();
-                Application.Run();
+                while (true)
+                {
+                    try
+                    {
+                        Application.Run();
+                    }
+                    catch (Exception e)
+                    {
+                        Errors.Add(e);
+                    }
+                }
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

@@ -11,6 +11,9 @@ namespace demo302.Control_From
     /// </summary>
     public class UserControl_MainFrom_Plan302 : UserControl
     {
+        private static readonly Color NormalColor = Color.FromArgb(49, 50, 71);
+        private static readonly Color CheckedColor = Color.FromArgb(255, 51, 102);
+
         public event Action<string> EventSelectPlan;
         public event Action<string> EventCancelPlan;
 
@@ -24,12 +27,11 @@ namespace demo302.Control_From
                     Appearance = Appearance.Button,
                     FlatStyle = FlatStyle.Flat,
                     TextAlign = ContentAlignment.MiddleCenter,
-                    BackColor = Color.FromArgb(49, 50, 71),
+                    BackColor = NormalColor,
                     ForeColor = Color.White,
                     Bounds = new Rectangle(5 + i % 4 * 155, 5 + i / 4 * 36, 150, 32),
                     Text = planNames[i]
                 };
-                box.FlatAppearance.CheckedBackColor = Color.FromArgb(255, 51, 102);
                 box.CheckedChanged += Plan_CheckedChanged;
                 Controls.Add(box);
             }
@@ -39,6 +41,7 @@ namespace demo302.Control_From
         private void Plan_CheckedChanged(object sender, EventArgs e)
         {
             var box = (CheckBox)sender;
+            box.BackColor = box.Checked ? CheckedColor : NormalColor;
             if (box.Checked)
                 EventSelectPlan?.Invoke(box.Text);
             else

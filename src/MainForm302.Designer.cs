@@ -396,6 +396,7 @@ namespace demo302
             this.web.Size = new System.Drawing.Size(630, 114);
             this.web.TabIndex = 48;
             this.web.Visible = false;
+            this.web.NewWindow += new System.ComponentModel.CancelEventHandler(this.Web_NewWindow);
             // 
             // lbPushiing
             // 
@@ -540,7 +541,8 @@ namespace demo302
             this.lbCopy.Size = new System.Drawing.Size(65, 20);
             this.lbCopy.TabIndex = 55;
             this.lbCopy.Text = "一键复制";
-            this.lbCopy.Click += new System.EventHandler(this.Copy_Click);
+            this.lbCopy.Click += new System.EventHandler(this.LbCopy_Click);
+            this.lbCopy.MouseLeave += new System.EventHandler(this.LbCopy_MouseLeave);
             // 
             // lotteryIcon
             // 

@@ -957,8 +957,7 @@ namespace demo302
         }
 
         /// <summary>
-        /// The designer wires both the context-menu item and the lbCopy label to this handler; it
-        /// copies only the selected text.
+        /// The context menu's copy item; it copies only the selected text.
         /// </summary>
         private void Copy_Click(object sender, EventArgs e)
         {

@@ -64,6 +64,8 @@ namespace demo302.Tests
             Ui.Run(() =>
             {
                 Login.CaiShenApi.quitLogin();
+                foreach (var popup in Ui.OpenPopups())
+                    popup.Close();
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                     form.Dispose();
                 Login.Dispose();

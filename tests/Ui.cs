@@ -95,13 +95,15 @@ namespace demo302.Tests
             Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
         }
 
-        /// <summary>Waits for an open Popup and returns the control it hosts.</summary>
-        public static Control PopupContent()
+        /// <summary>The Popups that are open.</summary>
+        public static IEnumerable<PopupTool.Popup> OpenPopups()
         {
             var toolStrips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            return WaitFor(() => toolStrips.Select(w => w.Target).OfType<PopupTool.Popup>().Where(p => p.Visible)
-                .Select(p => ((ToolStripControlHost)p.Items[0]).Control).FirstOrDefault());
+            return toolStrips.Select(w => w.Target).OfType<PopupTool.Popup>().Where(p => p.Visible).ToList();
         }
+
+        /// <summary>Waits for an open Popup and returns the control it hosts.</summary>
+        public static Control PopupContent() => WaitFor(() => OpenPopups().Select(p => ((ToolStripControlHost)p.Items[0]).Control).FirstOrDefault());
 
         public static T Find<T>(Control parent, string name) where T : Control => (T)Run(() => parent.Controls.Find(name, true).Single());
     }

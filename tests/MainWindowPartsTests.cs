@@ -89,7 +89,9 @@ namespace demo302.Tests
         [Fact]
         public void CustomerServiceAndAdComeFromTheServer()
         {
-            using (var session = new Session())
+            // Mono has no browser engine, and a shown WebBrowser fills the log with X11 errors:
+            // only this test's data has an ad.
+            using (var session = new Session(data => data["softad"] = Newtonsoft.Json.Linq.JArray.Parse("[{ imgpath: 'about:blank' }]")))
             {
                 var main = session.LogIn("paid");
                 var group = Ui.Find<LinkLabel>(main, "llabQGroup");

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace demo302
 {
     /// <summary>
-    /// Says that a newer version is out and opens its download address on request. This version
-    /// can't be used any more: closing the window closes its owner, the login window.
+    /// Says that a newer version is out and opens its download address on request; its owner,
+    /// the login window, stays disabled.
     /// </summary>
     public class Updata : Form
     {
@@ -23,13 +23,6 @@ namespace demo302
         private void btDownload_Click(object sender, EventArgs e)
         {
             MainForm302.StarLink(data.url);
-        }
-
-        private void Updata_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            // A disabled form does not close under Mono.
-            Owner.Enabled = true;
-            Owner.Close();
         }
 
         private void InitializeComponent()
@@ -67,7 +60,6 @@ namespace demo302
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "版本更新";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Updata_FormClosed);
             this.ResumeLayout(false);
         }
 

@@ -54,7 +54,7 @@ namespace demo302.Tests
                 Ui.TakeMessage();
                 Assert.Equal("http://localhost/download", Ui.Run(() => Clipboard.GetText()));
                 Ui.Run(updata.Close);
-                Ui.WaitUntil(() => session.Login.IsDisposed);
+                Assert.False(Ui.Run(() => session.Login.Enabled));
             }
         }
     }

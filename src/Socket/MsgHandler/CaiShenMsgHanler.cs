@@ -190,7 +190,7 @@ namespace Socket.MsgHandler
         {
             planNum = num;
             Planner = planner;
-            RequestPlans(num, checkPlans.ToList(), true, list => EventAllPlanResultLoadComPletion?.Invoke(list));
+            RequestPlans(num, planner, checkPlans.ToList(), true, list => EventAllPlanResultLoadComPletion?.Invoke(list));
         }
 
         /// <summary>Asks for one plan, which joins the checked plans.</summary>
@@ -199,7 +199,7 @@ namespace Socket.MsgHandler
             if (!checkPlans.Contains(planName))
                 checkPlans.Add(planName);
             var names = new List<string> { planName };
-            RequestPlans(num, names, false, list => EventPlanResultLoadComPletion?.Invoke(list, names));
+            RequestPlans(num, planner, names, false, list => EventPlanResultLoadComPletion?.Invoke(list, names));
         }
 
         public void RemoveCheckPlan(string planName)
@@ -257,9 +257,9 @@ namespace Socket.MsgHandler
             });
         }
 
-        private void RequestPlans(string num, List<string> names, bool isAll, Action<List<PlanResult>> done)
+        private void RequestPlans(string num, string planner, List<string> names, bool isAll, Action<List<PlanResult>> done)
         {
-            Request("plan", new { lotteryId, planner = Planner, num, names }, data => done(data.ToObject<List<PlanResult>>()),
+            Request("plan", new { lotteryId, planner, num, names }, data => done(data.ToObject<List<PlanResult>>()),
                 msg => EventPlanResultUserExpired?.Invoke(names, msg, isAll));
         }
 

@@ -100,8 +100,8 @@ namespace demo302
             // text box.
             planData.PlanDataChange += PlanData_PlanDataChange;
             LoadBase();
-            // Gonggao_Tick stops this timer on every path it completes, so in practice it acts
-            // once, about one second after loading.
+            // Gonggao_Tick stops this timer once the notice is shown or there is no group; until
+            // the group statistics arrive it ticks on each second.
             GongGao = new System.Windows.Forms.Timer();
             GongGao.Interval = 1000;
             GongGao.Tick += Gonggao_Tick;
@@ -382,8 +382,9 @@ namespace demo302
 
         /// <summary>
         /// Runs only while the notice label is blank. With no admin group and NoQun set, it hides
-        /// the statistics control and its caption. Otherwise it fills the notice and the
-        /// Denominator/Molecule values from the group statistics. If
+        /// the statistics control and its caption; with no admin group yet, it waits for the next
+        /// tick. Otherwise it fills the notice and the Denominator/Molecule values from the group
+        /// statistics. If
         /// MainForm301_eventUpdateProclamation has already filled the label, the tick only stops
         /// the timer.
         /// </summary>
@@ -398,6 +399,8 @@ namespace demo302
                     GongGao.Stop();
                     return;
                 }
+                if (CaiShenApi.GetAdminQun == null)
+                    return;
 
                 lbGongGaoText.Text = CaiShenApi.GetAdminQun?.statistics.qun_notice;
                 var userControl2 = (UserControl2)elementHost.Child;
@@ -598,6 +601,7 @@ namespace demo302
             userControl.EventSelectPlan += UserControl_EventSelectPlan;
             Invoke(new Action(() =>
             {
+                planPanel.Controls.Cast<Control>().ToList().ForEach(old => old.Dispose());
                 planPanel.Controls.Clear();
                 planPanel.Controls.Add(userControl);
             }));
@@ -867,6 +871,9 @@ namespace demo302
             int h1 = 60;
             if (point.Count() >= 9)
                 h1 = 53;
+            float dpiX;
+            using (var graphics = CreateGraphics())
+                dpiX = graphics.DpiX;
             foreach (var str in point)
             {
                 // The font size 1632/DpiX is 17 pt at 96 DPI and 13.6 pt at 120 DPI, keeping the
@@ -880,7 +887,7 @@ namespace demo302
                     BackColor = Color.Transparent,
                     Text = str,
                     TextAlign = ContentAlignment.MiddleCenter,
-                    Font = new Font("微软雅黑", 1632F / CreateGraphics().DpiX, FontStyle.Bold),
+                    Font = new Font("微软雅黑", 1632F / dpiX, FontStyle.Bold),
                     ForeColor = Color.White
                 };
                 h = h + h1;
@@ -1050,9 +1057,9 @@ namespace demo302
         }
 
         /// <summary>
-        /// The CaiShenApi events are static and keep references to this form, so every handler is
-        /// detached before logging out. The one-second timer is disposed and the login form is
-        /// closed.
+        /// The CaiShenApi events and the static planData keep references to this form, so every
+        /// handler is detached before logging out. The one-second timer is disposed and the login
+        /// form is closed.
         /// </summary>
         private void MainFromBase_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1065,6 +1072,7 @@ namespace demo302
             CaiShenApi.EventPlanResultUserExpired -= HuangMaApiOnEventPlanResultUserExpired;
             CaiShenApi.EventCustomerServiceQQLoadComPlention -= HuangMaApi_EventCustomerServiceQQLoadComPlention;
             CaiShenApi.evnetUserDueHandle -= userDueHandle;
+            planData.PlanDataChange -= PlanData_PlanDataChange;
             CaiShenApi.ExitLogin();
             timer1sTick.Dispose();
             ClosingRemoveEvent();
@@ -1072,15 +1080,17 @@ namespace demo302
         }
 
         /// <summary>
-        /// Detaches the selector and planner-strip handlers; both controls are created during
-        /// loading, before the user can close the form.
+        /// Detaches the selector and planner-strip handlers; neither control exists yet when the
+        /// form closes before the lottery-id and planner replies arrive.
         /// </summary>
         protected void ClosingRemoveEvent()
         {
             CaiShenApi.EventLotteryIdLoadComPletion -= HuangMaApi_EventLotteryIdLoadComPletion;
             CaiShenApi.EventPlannerLoadComPletion201 -= HuangMaApiOnEventPlannerLoadComPletion201;
-            userControl_Lottery.eventLotteryCheck -= UserControl_eventLotteryCheck;
-            userControl_MainFrom_planner302.eventPlannerCheck -= UserControl_Planner_eventPlannerCheck;
+            if (userControl_Lottery != null)
+                userControl_Lottery.eventLotteryCheck -= UserControl_eventLotteryCheck;
+            if (userControl_MainFrom_planner302 != null)
+                userControl_MainFrom_planner302.eventPlannerCheck -= UserControl_Planner_eventPlannerCheck;
             foreach (var pair in userControlPlan)
             {
                 pair.Value.EventSelectPlan -= UserControl_EventSelectPlan;

@@ -212,6 +212,19 @@ namespace demo302.Tests
                 Ui.WaitUntil(() => main.IsDisposed && session.Login.IsDisposed);
                 Assert.False(Ui.Run(() => NoticeChange.GetInstance().Visible));
             }
+
+            // Closed as soon as it opens, before the lotteries, planners and purchase links arrive.
+            using (var session = new Session())
+            {
+                Ui.Run(() =>
+                {
+                    Login.CaiShenApi.eventLogin += _ => Ui.Click(MainForm302.mainForm.Controls["btClose"]);
+                    session.Login.Controls["wtbUser"].Text = "paid";
+                    session.Login.Controls["wtbCipher"].Text = "pw";
+                    ((Button)session.Login.Controls["btLogin"]).PerformClick();
+                });
+                Ui.WaitUntil(() => session.Login.IsDisposed);
+            }
         }
     }
 }

@@ -130,13 +130,17 @@ namespace demo302
             {
                 _listView.Items.Clear();
                 _listView.Groups.Clear();
+                if (dataClass.data == null)
+                    AddItem(AddGroup(""), dataClass.msg);
                 //循环添加
-                foreach (var row in dataClass.data)
+                foreach (var row in dataClass.data ?? new PlanResult[0])
                 {
                     var newGroup = AddGroup(row.planname);
+                    planDictionary[row.planname] = newGroup;
                     AddItemToGroup(row.plan, newGroup);
                 }
-                _listView.EnsureVisible(_listView.Items.Count - 1);
+                if (_listView.Items.Count > 0)
+                    _listView.EnsureVisible(_listView.Items.Count - 1);
             }));
         }
 

@@ -38,6 +38,9 @@ namespace demo302.Tests
             control.refAll(new DataClass<PlanResult[]> { data = new[] { new PlanResult { planname = "C", plan = "c1\nc2" }, new PlanResult { planname = "D", plan = "d1" } } });
             Ui.WaitUntil(() => list.Items.Count == 3);
             Assert.Equal(new[] { "C:c1", "C:c2", "D:d1" }, Rows());
+            control.refAll(new DataClass<PlanResult[]> { msg = "没有计划" });
+            Ui.WaitUntil(() => list.Items.Count == 1);
+            Assert.Equal(new[] { ":没有计划" }, Rows());
 
             control.deleAll();
             Ui.WaitUntil(() => list.Items.Count == 0);

@@ -58,7 +58,7 @@ namespace demo302
         }
         public static bool IsNumberOrComma(string str)
         {
-            Regex reg1 = new Regex(@"^[0-9,]$");
+            Regex reg1 = new Regex(@"^[0-9,]*$");
             return reg1.IsMatch(str);
         }
         /// <summary>
@@ -108,7 +108,7 @@ namespace demo302
             {
                 for (int i = 0; i < number.Length && i < 14; i++)
                 {
-                    if (!string.IsNullOrEmpty(str.ToString()) && IsPositiveFloat(str.ToString()) == false)
+                    if (!string.IsNullOrEmpty(str.ToString()) && IsPositiveFloat(str.ToString().EndsWith(".") ? str + "0" : str.ToString()) == false)
                     {
                         break;
                     }

@@ -48,6 +48,8 @@ namespace demo302.Tests
             Assert.Equal("12.5", number);
             Assert.False(InputValidation.IsPositiveFloat("1a2b", out number));
             Assert.Equal("12", number);
+            Assert.False(InputValidation.IsPositiveFloat("12.5x", out number));
+            Assert.Equal("12.5", number);
             Assert.False(InputValidation.IsPositiveFloat("012"));
         }
     }

@@ -22,7 +22,8 @@ namespace demo302
         {
             InitializeComponent();
             // 自动调整窗体大小
-            this.Font = new Font(this.Font.Name, this.Font.Size * 96 / this.CreateGraphics().DpiX, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
+            using (var graphics = this.CreateGraphics())
+                this.Font = new Font(this.Font.Name, this.Font.Size * 96 / graphics.DpiX, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
             SetControlFontForDpi.SetFont(ref btLogin);
             SetControlFontForDpi.SetFont(ref lbRegister);
             SetControlFontForDpi.SetFont(ref pictureBox1);

@@ -115,7 +115,7 @@ namespace demo302
                     _tip.Visible = true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             finally

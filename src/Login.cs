@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Timers;
 using Tools;
 using System.Runtime.InteropServices;
 using demo302.FromFactory;
@@ -42,7 +41,7 @@ namespace demo302
             {
                 CaiShenApi = new CaiShenMsgHanler(uri, prot, Program.SoftId, new MsgBox(), "&sup;");
             }
-            catch (SockQuitException ex)
+            catch (SockQuitException)
             {
                 throw new SocketQuitException();
             }

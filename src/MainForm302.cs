@@ -213,7 +213,7 @@ namespace demo302
             // quota below.
             bool isMasterUser = !CaiShenApi.Power.HasValue;
             
-            obj.ToList().ForEach(p => {
+            obj.ForEach(p => {
                 Button bt = null;
                 if (Regex.IsMatch(p.title, ".*人.*")) {
                     // Takes the digits directly before 人 as the package size; for example, a title
@@ -471,10 +471,9 @@ namespace demo302
         /// </summary>
         protected void HuangMaApiOnEventSoftAdLoadComPlention(List<Softad> data)
         {
-            var list = data;
             BeginInvoke(new Action(() =>
             {
-                if (list.Any())
+                if (data.Any())
                 {
                     try
                     {
@@ -483,7 +482,7 @@ namespace demo302
                             web.Visible = true;
                         }
 
-                        web.Navigate(list[0]?.imgpath ?? "");
+                        web.Navigate(data[0]?.imgpath ?? "");
                     }
                     catch (Exception)
                     {
@@ -503,8 +502,7 @@ namespace demo302
             Invoke(new Action(() =>
             {
                 lbStage.Text = $"第{data.num}期";
-                var strings = data.number.Split(',');
-                SetLotteryNum(strings);
+                SetLotteryNum(data.number.Split(','));
                 planNum = data.number;
                 planNo = data.num;
 
@@ -550,7 +548,6 @@ namespace demo302
             {
                 btLottery.Text = lotteryIds_Data.First().Lottery_name;
             }));
-            var lotteryData = Planner_Data.First(i => i.lotteryId == lotteryIds_Data.First().Lottery_id).lotteryData;
             userControl_Lottery.CheckLottery(lotteryIds_Data.First().Lottery_id);
             LoadNewPlay();
         }
@@ -810,9 +807,9 @@ namespace demo302
                     // Pads each number to two digits with a trailing space; for example, "3,10,7"
                     // becomes "03 10 07 ".
                     var list = pl.number.Split(',');
-                    foreach (var item2 in list)
+                    foreach (var number in list)
                     {
-                        str += item2.ToString().PadLeft(2, '0') + " ";
+                        str += number.PadLeft(2, '0') + " ";
                     }
                     item.SubItems.AddRange(new ListViewItem.ListViewSubItem[]
                     {
@@ -901,8 +898,7 @@ namespace demo302
         /// </summary>
         private void BtLottery_Click(object sender, EventArgs e)
         {
-            var work = (Button)sender;
-            LotteryPopup.Show(work);
+            LotteryPopup.Show((Button)sender);
         }
 
         /// <summary>
@@ -980,11 +976,11 @@ namespace demo302
         {
             if (CaiShenApi.Power.HasValue)
             {
-                var a = new WriteQQControl(waterTextBox.Text.Trim());
+                var writeQQ = new WriteQQControl(waterTextBox.Text.Trim());
               
-                var b = new Popup(a);
-                a.SetPop(b);
-                b.Show(this, Width / 2 - a.Width / 2, Height / 2 - a.Height / 2);
+                var popup = new Popup(writeQQ);
+                writeQQ.SetPop(popup);
+                popup.Show(this, Width / 2 - writeQQ.Width / 2, Height / 2 - writeQQ.Height / 2);
                 return;
             }
 
@@ -1008,15 +1004,15 @@ namespace demo302
         {
             if (!tipNewPlay)
             {
-                var a = ((PictureBox)sender);
+                var box = (PictureBox)sender;
                 tipNewPlay = true;
-                a.BackgroundImage = isTipWriter;
+                box.BackgroundImage = isTipWriter;
             }
             else
             {
-                var a = (PictureBox)sender;
+                var box = (PictureBox)sender;
                 tipNewPlay = false;
-                a.BackgroundImage = NoTipWriter;
+                box.BackgroundImage = NoTipWriter;
             }
         }
 

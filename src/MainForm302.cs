@@ -43,7 +43,8 @@ namespace demo302
             // Divides the designer font size by DpiX/96 so text keeps its pixel size at any system
             // DPI; at 144 DPI a 9 pt font becomes 6 pt. AutoScaleMode is set to None below so
             // WinForms does not scale a second time.
-            Font = new Font(Font.Name, Font.Size * 96F / CreateGraphics().DpiX, Font.Style, Font.Unit, Font.GdiCharSet, Font.GdiVerticalFont);
+            using (var graphics = CreateGraphics())
+                Font = new Font(Font.Name, Font.Size * 96F / graphics.DpiX, Font.Style, Font.Unit, Font.GdiCharSet, Font.GdiVerticalFont);
             // These labels go through the shared DPI helper; they are passed by ref, so the helper
             // may replace the instance held in the field.
             Tools.SetControlFontForDpi.SetFont(ref lbTap);
